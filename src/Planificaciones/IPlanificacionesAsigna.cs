@@ -1,0 +1,187 @@
+using System;
+using System.Text.Json.Serialization;
+using System.ComponentModel.DataAnnotations;
+using System.Threading.Tasks;
+
+namespace Dalrazo.Planner.Api.CasosDeUso.Abstracciones.Planificaciones;
+
+/// <summary>
+/// Contract that assigns name, date range and filters to an existing plan identified by code,
+/// returning the updated plan.
+/// </summary>
+public interface IPlanificacionesAsigna
+{
+    /// <summary>
+    /// Dates are DateOnly, so no time of day or time zone travels with the range; ordering of start
+    /// and end is not enforced by this type.
+    /// </summary>
+    Task<Planificacion> EjecutaAsync(
+        string             p_planificacion_cod             ,
+        String             p_nombre           ,
+        DateOnly         p_inicio                  ,
+        DateOnly         p_fin                     ,
+        Filtro[]         p_filtros          );
+
+    /// <summary>
+    /// Input filter: its Valores may be null, and a single Valor holds a non-nullable Campos array,
+    /// unlike the output Filtro whose Campos may be null.
+    /// </summary>
+    public class Filtro(
+        String  p_filtro_cod,
+        Filtro.Valor[]? p_valores)
+    {
+        public String   Filtro_cod  { get; init; } = p_filtro_cod;
+        public Filtro.Valor[]? Valores { get; init; } = p_valores;
+
+        public void Deconstruct(
+            out String   p_filtro_cod,
+            out Filtro.Valor[]? p_valores)
+        {
+            p_filtro_cod = Filtro_cod;
+            p_valores    = Valores;
+        }
+
+        /// <summary>
+        /// One value row as loosely typed objects; the meaning of each position depends on the
+        /// filter code and is not fixed here.
+        /// </summary>
+        public class Valor(
+            Object[] p_campos)
+        {
+            public Object[] Campos { get; init; } = p_campos;
+
+            public void Deconstruct(
+                out Object[] p_campos)
+            {
+                p_campos = Campos;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Returned plan. Inicio and Fin are dates only, while Cargada and Aplicada are full timestamps
+    /// that stay null until that step has happened.
+    /// </summary>
+    public class Planificacion(
+        String               p_cod              ,
+        String               p_empresa_cod      ,
+        String               p_configuracion_cod,
+        String               p_configuracion_nom,
+        String               p_nombre           ,
+        int                p_cantidad_tareas  ,
+        DateOnly           p_inicio                  ,
+        DateOnly           p_fin                     ,
+        DateTime?          p_cargada                 ,
+        DateTime?          p_aplicada                ,
+        String               p_escenario_cod     ,   
+        Planificacion.PlanificacionEstado p_estado           ,
+        Planificacion.Filtro[]?
+                           p_filtros          )
+    {
+        public String   Cod               { get; init; }                = p_cod                       ;
+        public String   Empresa_cod       { get; init; }                = p_empresa_cod               ;
+        public String   Configuracion_cod { get; init; }                = p_configuracion_cod         ;
+        public String   Configuracion_nom { get; init; }                = p_configuracion_nom         ;
+        public String   Nombre            { get; init; }                = p_nombre                    ;
+        /// <summary>
+        /// Plain int task count.
+        /// </summary>
+        public int    Cantidad_tareas   { get; init; }                = p_cantidad_tareas           ;
+        public DateOnly Inicio            { get; init; }                = p_inicio                    ;
+        public DateOnly Fin               { get; init; }                = p_fin                       ;
+        public DateTime? Cargada           { get; init; }                = p_cargada                   ;
+        public DateTime? Aplicada          { get; init; }                = p_aplicada                  ;
+        public String   Escenario_cod       { get; init; }                = p_escenario_cod              ;
+        /// <summary>
+        /// Lifecycle state; it is serialised by the EnumMember names below, so renaming a member
+        /// changes the wire text only if that attribute is edited too.
+        /// </summary>
+        public Planificacion.PlanificacionEstado
+                     Estado            { get; init; }                = p_estado                    ;
+        public Planificacion.Filtro[]? Filtros          { get; init; }                = p_filtros                   ;
+
+        /// <summary>
+        /// Outs follow constructor order exactly; keep both lists aligned when adding fields.
+        /// </summary>
+        public void Deconstruct(
+            out String   p_cod              ,
+            out String   p_empresa_cod      ,
+            out String   p_configuracion_cod,
+            out String   p_configuracion_nom,
+            out String   p_nombre           ,
+            out int    p_cantidad_tareas  ,
+            out DateOnly p_inicio                  ,
+            out DateOnly p_fin                     ,
+            out DateTime? p_cargada                 ,
+            out DateTime? p_aplicada                ,
+            out String   p_escenario_cod     ,
+            out Planificacion.PlanificacionEstado p_estado           ,
+            out Planificacion.Filtro[]? p_filtros          )
+        {
+            p_cod               = Cod              ;
+            p_empresa_cod       = Empresa_cod      ;
+            p_configuracion_cod = Configuracion_cod;
+            p_configuracion_nom = Configuracion_nom;
+            p_nombre            = Nombre           ;
+            p_cantidad_tareas   = Cantidad_tareas  ;
+            p_inicio            = Inicio           ;
+            p_fin               = Fin              ;
+            p_cargada           = Cargada          ;
+            p_aplicada          = Aplicada         ;
+            p_escenario_cod      = Escenario_cod     ;
+            p_estado            = Estado           ;
+            p_filtros           = Filtros          ;
+        }
+
+        /// <summary>
+        /// Enum values are implicit 0..3 in declaration order; inserting a member shifts the
+        /// numbers of later ones for any numeric serialiser or storage.
+        /// </summary>
+        public enum PlanificacionEstado
+        {
+            [System.Runtime.Serialization.EnumMember(Value = "Cargando")]
+            Cargando,
+            [System.Runtime.Serialization.EnumMember(Value = "SinAplicar")]
+            SinAplicar,
+            [System.Runtime.Serialization.EnumMember(Value = "Aplicando")]
+            Aplicando,
+            [System.Runtime.Serialization.EnumMember(Value = "Aplicada")]
+            Aplicada
+        }
+
+        /// <summary>
+        /// Output filter type nested in Planificacion; distinct from the interface-level input
+        /// Filtro, so mapping between them is explicit.
+        /// </summary>
+        public class Filtro(
+            String  p_filtro_cod,
+            Filtro.Valor[]? p_valores)
+        {
+            public String   Filtro_cod  { get; init; } = p_filtro_cod;
+            public Filtro.Valor[]? Valores { get; init; } = p_valores;
+
+            public void Deconstruct(
+                out String   p_filtro_cod,
+                out Filtro.Valor[]? p_valores)
+            {
+                p_filtro_cod = Filtro_cod;
+                p_valores    = Valores;
+            }
+
+            /// <summary>
+            /// Campos may be null in the output form, so readers must check before indexing.
+            /// </summary>
+            public class Valor(
+                Object[]? p_campos)
+            {
+                public Object[]? Campos { get; init; } = p_campos;
+
+                public void Deconstruct(
+                    out Object[]? p_campos)
+                {
+                    p_campos = Campos;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Serialization;
+using System.Threading.Tasks;
+
+namespace Dalrazo.Planner.Api.CasosDeUso.Abstracciones.Planificaciones;
+
+/// <summary>
+/// Contract for a filtered, sorted and paged list of a company's plans.
+/// </summary>
+public interface IPlanificacionesDameLista
+{
+    /// <summary>
+    /// Here the condition is nullable, so the list can be requested unfiltered, unlike the resource
+    /// list which always needs one.
+    /// </summary>
+    Task<Planificacion[]> EjecutaAsync(
+        string                       p_empresa_cod     ,
+        Dalrazo.Filtros.Condicion? p_filtros,
+        Dalrazo.Filtros.Ordenacion? p_orden,
+        Int32?                     p_pagina, Int32? p_elementos);
+
+    /// <summary>
+    /// Plan type local to this use case, same members as the others.
+    /// </summary>
+    public class Planificacion(
+        String               p_cod              ,
+        String               p_empresa_cod      ,
+        String               p_configuracion_cod,
+        String               p_configuracion_nom,
+        String               p_nombre           ,
+        int                p_cantidad_tareas  ,
+        DateOnly           p_inicio                  ,
+        DateOnly           p_fin                     ,
+        DateTime?          p_cargada                 ,
+        DateTime?          p_aplicada                ,
+        String               p_escenario_cod     ,   
+        Planificacion.PlanificacionEstado p_estado           ,
+        Planificacion.Filtro[]?
+                           p_filtros          )
+    {
+        public String   Cod               { get; init; }                = p_cod                       ;
+        public String   Empresa_cod       { get; init; }                = p_empresa_cod               ;
+        public String   Configuracion_cod { get; init; }                = p_configuracion_cod         ;
+        public String   Configuracion_nom { get; init; }                = p_configuracion_nom         ;
+        public String   Nombre            { get; init; }                = p_nombre                    ;
+        public int    Cantidad_tareas   { get; init; }                = p_cantidad_tareas           ;
+        public DateOnly Inicio            { get; init; }                = p_inicio                    ;
+        public DateOnly Fin               { get; init; }                = p_fin                       ;
+        public DateTime? Cargada           { get; init; }                = p_cargada                   ;
+        /// <summary>
+        /// Null while the plan is not applied.
+        /// </summary>
+        public DateTime? Aplicada          { get; init; }                = p_aplicada                  ;
+        public String   Escenario_cod       { get; init; }                = p_escenario_cod              ;
+        /// <summary>
+        /// Emitted with the EnumMember text values.
+        /// </summary>
+        public Planificacion.PlanificacionEstado
+                     Estado            { get; init; }                = p_estado                    ;
+        public Planificacion.Filtro[]? Filtros          { get; init; }                = p_filtros                   ;
+
+        /// <summary>
+        /// Outs in constructor order.
+        /// </summary>
+        public void Deconstruct(
+            out String   p_cod              ,
+            out String   p_empresa_cod      ,
+            out String   p_configuracion_cod,
+            out String   p_configuracion_nom,
+            out String   p_nombre           ,
+            out int    p_cantidad_tareas  ,
+            out DateOnly p_inicio                  ,
+            out DateOnly p_fin                     ,
+            out DateTime? p_cargada                 ,
+            out DateTime? p_aplicada                ,
+            out String   p_escenario_cod     ,
+            out Planificacion.PlanificacionEstado p_estado           ,
+            out Planificacion.Filtro[]? p_filtros          )
+        {
+            p_cod               = Cod              ;
+            p_empresa_cod       = Empresa_cod      ;
+            p_configuracion_cod = Configuracion_cod;
+            p_configuracion_nom = Configuracion_nom;
+            p_nombre            = Nombre           ;
+            p_cantidad_tareas   = Cantidad_tareas  ;
+            p_inicio            = Inicio           ;
+            p_fin               = Fin              ;
+            p_cargada           = Cargada          ;
+            p_aplicada          = Aplicada         ;
+            p_escenario_cod      = Escenario_cod     ;
+            p_estado            = Estado           ;
+            p_filtros           = Filtros          ;
+        }
+
+        /// <summary>
+        /// Implicit values 0..3; reordering changes numbers of later members.
+        /// </summary>
+        public enum PlanificacionEstado
+        {
+            [System.Runtime.Serialization.EnumMember(Value = "Cargando")]
+            Cargando,
+            [System.Runtime.Serialization.EnumMember(Value = "SinAplicar")]
+            SinAplicar,
+            [System.Runtime.Serialization.EnumMember(Value = "Aplicando")]
+            Aplicando,
+            [System.Runtime.Serialization.EnumMember(Value = "Aplicada")]
+            Aplicada
+        }
+
+        /// <summary>
+        /// Saved filters of the plan; Valores may be null.
+        /// </summary>
+        public class Filtro(
+            String  p_filtro_cod,
+            Filtro.Valor[]? p_valores)
+        {
+            public String   Filtro_cod  { get; init; } = p_filtro_cod;
+            public Filtro.Valor[]? Valores { get; init; } = p_valores;
+
+            public void Deconstruct(
+                out String   p_filtro_cod,
+                out Filtro.Valor[]? p_valores)
+            {
+                p_filtro_cod = Filtro_cod;
+                p_valores    = Valores;
+            }
+
+            /// <summary>
+            /// Campos may be null; readers must check before indexing.
+            /// </summary>
+            public class Valor(
+                Object[]? p_campos)
+            {
+                public Object[]? Campos { get; init; } = p_campos;
+
+                public void Deconstruct(
+                    out Object[]? p_campos)
+                {
+                    p_campos = Campos;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,75 @@
+namespace Dalrazo.Planner.Api.CasosDeUso.Abstracciones.Tareas;
+
+/// <summary>
+/// Creates a task inside the planning p_planificacion_cod. The result's Cod is nullable, like in
+/// every other Tarea shape.
+/// </summary>
+public interface ITareasCrea
+{
+    /// <summary>
+    /// p_imagen, p_categoria_cod and p_plazo may be null. The caller supplies p_creacion as a
+    /// non-nullable DateTime.
+    /// </summary>
+    Task<Tarea> EjecutaAsync(string p_planificacion_cod, string p_nombre, string p_descripcion, string? p_imagen, string? p_categoria_cod, DateTime p_creacion, DateTime? p_plazo, bool p_subcontratada, Dictionary<string, string> p_datos_extra);
+
+    /// <summary>
+    /// This shape is identical to the other Tarea classes but is a separate nested type, scoped to
+    /// this interface.
+    /// </summary>
+    public class Tarea
+    {
+        public string? Cod                { get; init; }
+        public string  Planificacion_cod     { get; init; }
+        public string  Nombre                { get; init; }
+        public string  Descripcion           { get; init; }
+        public string? Imagen                { get; init; }
+        public string? Categoria_cod          { get; init; }
+        public string? Categoria_nom          { get; init; }
+        public DateTime Creacion              { get; init; }
+        public DateTime? Plazo                { get; init; }
+        public bool     Subcontratada         { get; init; }
+        /// <summary>
+        /// The reference is stored without copying, so mutations by the caller remain visible
+        /// afterwards.
+        /// </summary>
+        public Dictionary<string, string> Datos_extra { get; init; }
+
+        /// <summary>
+        /// Keep this order in step with Deconstruct, because adjacent string parameters swap
+        /// silently if they are reordered.
+        /// </summary>
+        public Tarea(string? p_cod, string p_planificacion_cod, string p_nombre, string p_descripcion, string? p_imagen, string? p_categoria_cod, string? p_categoria_nom, DateTime p_creacion, DateTime? p_plazo, bool p_subcontratada, Dictionary<string, string> p_datos_extra)
+        {
+            Cod                 = p_cod;
+            Planificacion_cod   = p_planificacion_cod;
+            Nombre              = p_nombre;
+            Descripcion         = p_descripcion;
+            Imagen              = p_imagen;
+            Categoria_cod       = p_categoria_cod;
+            Categoria_nom       = p_categoria_nom;
+            Creacion            = p_creacion;
+            Plazo               = p_plazo;
+            Subcontratada       = p_subcontratada;
+            Datos_extra         = p_datos_extra;
+        }
+
+        /// <summary>
+        /// Positional deconstruction relies on this order. Any new field must be added here and in
+        /// the constructor at the same position.
+        /// </summary>
+        public void Deconstruct(out string? p_cod, out string p_planificacion_cod, out string p_nombre, out string p_descripcion, out string? p_imagen, out string? p_categoria_cod, out string? p_categoria_nom, out DateTime p_creacion, out DateTime? p_plazo, out bool p_subcontratada, out Dictionary<string, string> p_datos_extra)
+        {
+            p_cod               = Cod;
+            p_planificacion_cod = Planificacion_cod;
+            p_nombre            = Nombre;
+            p_descripcion       = Descripcion;
+            p_imagen            = Imagen;
+            p_categoria_cod     = Categoria_cod;
+            p_categoria_nom     = Categoria_nom;
+            p_creacion          = Creacion;
+            p_plazo             = Plazo;
+            p_subcontratada     = Subcontratada;
+            p_datos_extra       = Datos_extra;
+        }
+    }
+}

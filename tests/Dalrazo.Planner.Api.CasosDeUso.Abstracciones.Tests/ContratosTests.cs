@@ -40,14 +40,15 @@ public class ContratosTests
 
     foreach (var clase in clases)
     {
-      var parametros = clase.GetConstructors().Single().GetParameters();
+      var constructor = clase.GetConstructors().Single();
+      var parametros = constructor.GetParameters();
       var deconstruct = clase.GetMethod("Deconstruct");
       Assert.NotNull(deconstruct);
 
       for (int marcada = 0; marcada < parametros.Length; marcada++)
       {
         var valores = parametros.Select((p, i) => Valor(p.ParameterType, i, i == marcada)).ToArray();
-        var instancia = clase.GetConstructors().Single().Invoke(valores);
+        var instancia = constructor.Invoke(valores);
         var salidas = new object?[deconstruct.GetParameters().Length];
         deconstruct.Invoke(instancia, salidas);
 

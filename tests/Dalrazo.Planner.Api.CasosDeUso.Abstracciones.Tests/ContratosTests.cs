@@ -44,15 +44,15 @@ public class ContratosTests
       var parametros = constructor.GetParameters();
       var deconstruct = clase.GetMethod("Deconstruct");
       Assert.NotNull(deconstruct);
+      Assert.Equal(parametros.Length, deconstruct.GetParameters().Length);
 
       for (int marcada = 0; marcada < parametros.Length; marcada++)
       {
         var valores = parametros.Select((p, i) => Valor(p.ParameterType, i, i == marcada)).ToArray();
         var instancia = constructor.Invoke(valores);
-        var salidas = new object?[deconstruct.GetParameters().Length];
+        var salidas = new object?[parametros.Length];
         deconstruct.Invoke(instancia, salidas);
 
-        Assert.Equal(valores.Length, salidas.Length);
         for (int i = 0; i < valores.Length; i++)
         {
           var tipo = parametros[i].ParameterType;
